@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class StartBlackfonMenu : MonoBehaviour 
+{
+    public void EndFon()
+    {
+        // Only deactivates the object, so it can be switched back on later.
+        gameObject.SetActive(false);
+    }
+}
