@@ -14,6 +14,7 @@ public class DoorBoom3 : MonoBehaviour
 	{
 		if(collis.gameObject.CompareTag ("Player")) 
 		{
+			PlayerObject = collis.gameObject;
 		}
 	}
 
@@ -21,7 +22,7 @@ public class DoorBoom3 : MonoBehaviour
 	{
 		if(collis.gameObject.CompareTag ("Player")) 
 		{
-			// PlayerObject must be assigned before contact. Time counts down only while the player
+			// PlayerObject is set on the first contact. Time counts down only while the player
 			// touches the door with move equal to 1.
 			if (PlayerObject.GetComponent<PlayerController>().move == 1) 
 			{

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using AppodealAds.Unity.Api;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A fresh engine for each test, and the objects a scene holds, wired as the Inspector wires them.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	protected GameTest ()
+	{
+		Host.Reset ();
+		Application.persistentDataPath = Path.Combine (Path.GetTempPath (), "game-tests");
+		PlayerPrefs.DeleteAll ();
+		Appodeal.Reset ();
+		AndroidJavaObject.Calls.Clear ();
+		Input.heldKeys.Clear ();
+		Input.acceleration = Vector3.zero;
+		GameAudio.muze = false;
+		DoorBoom3.count = 3;
+		TapTapOpenDoor.count = 0;
+		LevelSettings.level = 1;
+		LevelSettings.deadPlayer = false;
+		Ads.quantityInterstitial = 0;
+	}
+
+	public void Dispose ()
+	{
+		Host.Reset ();
+	}
+
+	protected static T Add<T> (string name = "obj") where T : Component, new()
+	{
+		return new GameObject (name).AddComponent<T> ();
+	}
+
+	protected static GameObject Child (GameObject parent, string name)
+	{
+		GameObject child = new GameObject (name);
+		child.transform.SetParent (parent.transform, false);
+		return child;
+	}
+
+	/// <summary>A button whose first child, "Image", holds its icon and caption.</summary>
+	protected static Button MakeButton (string name = "Button")
+	{
+		Button button = Add<Button> (name);
+		button.gameObject.AddComponent<Image> ();
+		GameObject icon = Child (button.gameObject, "Image");
+		icon.AddComponent<Image> ();
+		icon.AddComponent<Text> ();
+		return button;
+	}
+
+	/// <summary>The shared click sound, started.</summary>
+	protected static AudioSource ClickSound ()
+	{
+		AudioSource source = Add<ButtonAudioSource> ("ButtonAudio").gameObject.AddComponent<AudioSource> ();
+		Host.Frame ();
+		return source;
+	}
+
+	protected static void Load (string scene, Action builder)
+	{
+		Host.AddScene (scene, builder);
+		Application.LoadLevel (scene);
+		Host.Frame ();
+	}
+}
