@@ -24,6 +24,9 @@ public abstract class GameTest : IDisposable
 		LevelSettings.level = 1;
 		LevelSettings.deadPlayer = false;
 		Ads.quantityInterstitial = 0;
+		Time.timeScale = 1;
+		Screen.width = 1080;
+		Screen.height = 1920;
 	}
 
 	public void Dispose ()
@@ -62,10 +65,29 @@ public abstract class GameTest : IDisposable
 		return source;
 	}
 
-	protected static void Load (string scene, Action builder)
+	/// <summary>Registers scenes whose builders create nothing, and loads the first.</summary>
+	protected static void Scenes (params string[] names)
 	{
-		Host.AddScene (scene, builder);
-		Application.LoadLevel (scene);
+		foreach (string name in names)
+			Host.AddScene (name, () => { });
+		Application.LoadLevel (names[0]);
 		Host.Frame ();
+	}
+
+	protected static GameObject Hero ()
+	{
+		GameObject hero = new GameObject ("Hero");
+		hero.tag = "Player";
+		hero.AddComponent<Rigidbody2D> ();
+		hero.AddComponent<BoxCollider2D> ();
+		return hero;
+	}
+
+	protected static GameObject Prefab (string name)
+	{
+		GameObject prefab = new GameObject (name);
+		prefab.AddComponent<SpriteRenderer> ();
+		prefab.AddComponent<AudioSource> ();
+		return Host.MakePrefab (prefab);
 	}
 }
