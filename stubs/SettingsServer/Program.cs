@@ -15,7 +15,17 @@ TcpListener listener = new TcpListener (IPAddress.Loopback, port);
 listener.Start ();
 Console.WriteLine ("Serving " + folder + " on 127.0.0.1:" + port);
 while (true) {
-	using (TcpClient client = listener.AcceptTcpClient ())
+	// A client that hangs up early costs only its own answer.
+	try {
+		Serve (listener.AcceptTcpClient (), folder);
+	} catch (IOException e) {
+		Console.WriteLine (e.Message);
+	}
+}
+
+static void Serve (TcpClient client, string folder)
+{
+	using (client)
 	using (NetworkStream stream = client.GetStream ()) {
 		StreamReader reader = new StreamReader (stream, Encoding.ASCII);
 		string[] request = (reader.ReadLine () ?? "").Split (' ');
