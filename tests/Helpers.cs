@@ -78,8 +78,9 @@ public abstract class GameTest : IDisposable
 	{
 		GameObject hero = new GameObject ("Hero");
 		hero.tag = "Player";
-		hero.AddComponent<Rigidbody2D> ();
-		hero.AddComponent<BoxCollider2D> ();
+		hero.AddComponent<Rigidbody2D> ().gravityScale = 0;
+		hero.AddComponent<BoxCollider2D> ().size = new Vector2 (0.5f, 0.5f);
+		hero.AddComponent<Animator> ();
 		return hero;
 	}
 

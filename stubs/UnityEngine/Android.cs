@@ -61,6 +61,11 @@ namespace UnityEngine
 			return Result<T> (className + "." + fieldName);
 		}
 
+		public override string ToString ()
+		{
+			return className;
+		}
+
 		public void Dispose ()
 		{
 		}

@@ -219,6 +219,11 @@ namespace UnityEngine
 		{
 			return gameObject.CompareTag (value);
 		}
+
+		public void SendMessage (string methodName, object value = null)
+		{
+			gameObject.SendMessage (methodName, value);
+		}
 	}
 
 	public class Behaviour : Component
