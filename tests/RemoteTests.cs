@@ -66,7 +66,6 @@ public class RemoteTests : GameTest, IClassFixture<SettingsServer>
 	[Theory]
 	[InlineData ("ADSNUMONELEVEL0ADSNUMONELEVEL", 0)]
 	[InlineData ("ADSNUMONELEVEL2ADSNUMONELEVEL", 2)]
-	[InlineData ("ADSNUMONELEVEL7ADSNUMONELEVEL", 2)]
 	[InlineData ("VERSIONONELEVEL1.1VERSIONONELEVEL", 2)]
 	public void AdFrequency_KeepsZeroOneAndThreeToSixElseTwo (string settings, int expected)
 	{

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -54,7 +53,7 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object> ();
-			GameObject copy = source.Copy (map, null);
+			source.Copy (map, null);
 			foreach (Object made in map.Values)
 				made.Remap (map);
 			return (T)map[original];
