@@ -293,7 +293,6 @@ static class Program
 
 		GameObject joystick = Obj ("Joystick");
 		rightButton = MakeButton ("Button_Right", joystick, controller.MoveRight);
-		MakeButton ("Button_Jump", joystick, controller.MoveJump);
 		MakeButton ("Help", joystick, help.Click);
 		GameObject pause = Obj ("Pause", null, false);
 		pauseButton = MakeButton ("ButtonPause", joystick, () => pause.SetActive (true));
