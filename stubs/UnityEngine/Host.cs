@@ -135,7 +135,7 @@ namespace UnityEngine
 		static void Each (string method)
 		{
 			foreach (MonoBehaviour b in behaviours.ToArray ())
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy && !b.destroyed)
+				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
 					Call (b, method, null);
 		}
 

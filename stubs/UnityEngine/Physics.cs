@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public Vector2 velocity;
 		public float gravityScale = 1;
-		public float mass = 1;
 		Vector2 force;
 
 		public void AddForce (Vector2 value)
@@ -19,7 +18,7 @@ namespace UnityEngine
 		/// <summary>One physics step: gravity and the forces added since the last step, then the move.</summary>
 		internal void Step (float dt)
 		{
-			velocity = velocity + (Physics2D.gravity * gravityScale + force / mass) * dt;
+			velocity = velocity + (Physics2D.gravity * gravityScale + force) * dt;
 			force = Vector2.zero;
 			transform.position = transform.position + (Vector3)(velocity * dt);
 		}
