@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// These fields are static, so every instance shares one countdown. Nothing here resets it to 3.
+/// These fields are static, so every instance shares one countdown. LevelSettings resets it to 3
+/// on each start of a level.
 /// </summary>
 public class DoorBoom3 : MonoBehaviour
 {

@@ -23,6 +23,9 @@ public class LevelSettings : MonoBehaviour {
 		// levelButton is stored before "game" is loaded, by the menu or by the level exit.
 		level = PlayerPrefs.GetInt ("levelButton");
 		deadPlayer = false;
+		// The pushed door and the tap door count from the beginning on each start, a restart included.
+		DoorBoom3.count = 3;
+		TapTapOpenDoor.count = 0;
 		maxLevel = Levels.Length;
 		Levels[level - 1].SetActive (true);
 	}

@@ -3,8 +3,8 @@ using UnityEngine;
 public class TapTapOpenDoor : MonoBehaviour {//Нажмите Нажмите Откройте дверь
 
 	 /// <summary>
-	 /// Static, so all tap objects share one count that no scene load resets. The third tap
-	 /// anywhere, and every tap after it, plays the parent's door.
+	 /// Static, so all tap objects share one count, which LevelSettings resets on each start of a
+	 /// level. The third tap anywhere, and every tap after it, plays the parent's door.
 	 /// </summary>
 	 public static int count = 0;//счетчик
 

@@ -264,28 +264,32 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Doors_OpenAfterThreeSecondsOfPushingTheThirdTapOrOneTap ()
+	public void Doors_OpenAfterThreeSecondsOfPushingOrTheThirdTapOnEachStartOfTheLevel ()
 	{
-		GameObject hero = Hero ();
-		PlayerController player = hero.AddComponent<PlayerController> ();
-		Animation door = Add<Animation> ("Door");
-		DoorBoom3 boom = Child (door.gameObject, "Boom").AddComponent<DoorBoom3> ();
-		boom.SendMessage ("OnCollisionEnter2D", new Collision2D (hero));
-		player.MoveRight ();
-		for (int i = 0; i < 140; i++)
-			boom.SendMessage ("OnCollisionStay2D", new Collision2D (hero));
-		Assert.False (door.IsPlaying (LevelSettings.doorAnimPlay));
-		for (int i = 0; i < 20; i++)
-			boom.SendMessage ("OnCollisionStay2D", new Collision2D (hero));
-		Assert.True (door.IsPlaying (LevelSettings.doorAnimPlay));
+		Host.AddScene ("game", () => Level (1));
+		for (int start = 0; start < 2; start++) {
+			Application.LoadLevel ("game");
+			Host.Frame ();
+			GameObject hero = GameObject.Find ("Hero");
+			Animation door = Add<Animation> ("Door");
+			DoorBoom3 boom = Child (door.gameObject, "Boom").AddComponent<DoorBoom3> ();
+			boom.SendMessage ("OnCollisionEnter2D", new Collision2D (hero));
+			hero.GetComponent<PlayerController> ().MoveRight ();
+			for (int i = 0; i < 140; i++)
+				boom.SendMessage ("OnCollisionStay2D", new Collision2D (hero));
+			Assert.False (door.IsPlaying (LevelSettings.doorAnimPlay));
+			for (int i = 0; i < 20; i++)
+				boom.SendMessage ("OnCollisionStay2D", new Collision2D (hero));
+			Assert.True (door.IsPlaying (LevelSettings.doorAnimPlay));
 
-		door = Add<Animation> ("Door2");
-		TapTapOpenDoor tap = Child (door.gameObject, "Tap").AddComponent<TapTapOpenDoor> ();
-		tap.SendMessage ("OnMouseDown");
-		tap.SendMessage ("OnMouseDown");
-		Assert.False (door.IsPlaying (LevelSettings.doorAnimPlay));
-		tap.SendMessage ("OnMouseDown");
-		Assert.True (door.IsPlaying (LevelSettings.doorAnimPlay));
+			door = Add<Animation> ("Door2");
+			TapTapOpenDoor tap = Child (door.gameObject, "Tap").AddComponent<TapTapOpenDoor> ();
+			tap.SendMessage ("OnMouseDown");
+			tap.SendMessage ("OnMouseDown");
+			Assert.False (door.IsPlaying (LevelSettings.doorAnimPlay));
+			tap.SendMessage ("OnMouseDown");
+			Assert.True (door.IsPlaying (LevelSettings.doorAnimPlay));
+		}
 
 		TextCloseDoor text = Add<TextCloseDoor> ();
 		text.Door = Add<Animation> ("Door3").gameObject;

@@ -19,8 +19,6 @@ public abstract class GameTest : IDisposable
 		Input.heldKeys.Clear ();
 		Input.acceleration = Vector3.zero;
 		GameAudio.muze = false;
-		DoorBoom3.count = 3;
-		TapTapOpenDoor.count = 0;
 		LevelSettings.level = 1;
 		LevelSettings.deadPlayer = false;
 		Ads.quantityInterstitial = 0;
