@@ -13,11 +13,12 @@ static class Program
 	static readonly string[] PrefKeys = { "level", "levelButton", "Music", "Language", "StartGame", "AdsNumber", "Interstitial", "MyBanner" };
 	static readonly Dictionary<string, string> prefs = new Dictionary<string, string> ();
 	static int adsSeen, urlsSeen;
+	static bool bannerSeen;
 
 	// What the player taps and the engine touches, set by the builders.
 	static Button startButton, levelsButton, backButton, tutorialButton, rightButton, pauseButton, menuButton, endButton;
 	static JoystickStartMenu startMenu;
-	static GameObject levelList, myBanner, updateBanner, hero, ground;
+	static GameObject levelList, myBanner, updateBanner, hero, ground, menuMusic;
 	static Text tutorialText;
 
 	static void Main ()
@@ -30,6 +31,7 @@ static class Program
 		Application.LoadLevel ("menu");
 		Host.Frames (3);
 		Report ("Menu");
+		Console.WriteLine ("  menu music " + (menuMusic.GetComponent<AudioSource> ().isPlaying ? "plays" : "is silent"));
 		Console.WriteLine ("  captions: " + Caption (startMenu.ButtonStart) + " / " + Caption (startMenu.ButtonLevels));
 		Console.WriteLine ("  own banner " + (myBanner ? (myBanner.activeSelf ? "raised" : "hidden") : "removed") + ", update notice " + (updateBanner ? (updateBanner.activeSelf ? "shown" : "hidden") : "removed"));
 		Tap (levelsButton, "Levels");
@@ -86,7 +88,7 @@ static class Program
 		Report (what);
 	}
 
-	/// <summary>Prints the scene, the saved prefs that changed, the ads shown and the URLs opened.</summary>
+	/// <summary>Prints the scene, the saved prefs that changed, the ads shown, the banner when it moves and the URLs opened.</summary>
 	static void Report (string step)
 	{
 		Console.WriteLine ("== " + step + " -> scene \"" + Application.loadedLevelName + "\"");
@@ -100,6 +102,8 @@ static class Program
 		}
 		for (; adsSeen < Appodeal.Shown.Count; adsSeen++)
 			Console.WriteLine ("  ad shown: " + (Appodeal.Shown[adsSeen] == Appodeal.INTERSTITIAL ? "interstitial" : Appodeal.Shown[adsSeen].ToString ()));
+		if (Appodeal.BannerUp != bannerSeen)
+			Console.WriteLine ("  banner " + ((bannerSeen = Appodeal.BannerUp) ? "raised" : "hidden"));
 		for (; urlsSeen < Host.OpenedUrls.Count; urlsSeen++)
 			Console.WriteLine ("  URL opened: " + Host.OpenedUrls[urlsSeen]);
 	}
@@ -161,9 +165,6 @@ static class Program
 	{
 		Common ();
 		Camera.main.gameObject.AddComponent<CameraDestroyGameAudio> ();
-		GameObject audio = Obj ("MenuAudio");
-		audio.AddComponent<AudioSource> ();
-		audio.AddComponent<MenuAudio> ();
 
 		GameObject canvas = Obj ("CanvasMenu");
 		MenuSettings settings = canvas.AddComponent<MenuSettings> ();
@@ -173,6 +174,10 @@ static class Program
 		switcher.CanvasMenu = canvas;
 		switcher.CanvasLevels = levels;
 		switcher.BlackFon = Obj ("BlackFon", null, false);
+		// After the canvas, so that MenuSettings has stored the first Music pref when MenuAudio starts.
+		menuMusic = Obj ("MenuAudio");
+		menuMusic.AddComponent<AudioSource> ();
+		menuMusic.AddComponent<MenuAudio> ();
 
 		startMenu = canvas.AddComponent<JoystickStartMenu> ();
 		startButton = startMenu.ButtonStart = MakeButton ("ButtonStart", canvas, settings.ToStart);
@@ -295,10 +300,12 @@ static class Program
 		rightButton = MakeButton ("Button_Right", joystick, controller.MoveRight);
 		MakeButton ("Help", joystick, help.Click);
 		GameObject pause = Obj ("Pause", null, false);
-		pauseButton = MakeButton ("ButtonPause", joystick, () => pause.SetActive (true));
 		ButtonsMenuPause menu = pause.AddComponent<ButtonsMenuPause> ();
+		pauseButton = MakeButton ("ButtonPause", joystick, menu.EnabledPauseMenu);
 		menu.Pause = pause;
 		menu.Joystick = joystick;
+		menu.PauseAnimat = pause.AddComponent<Animator> ();
+		menu.PauseBackGround = Obj ("PauseBackGround", null, false);
 		menu.ButtonMusic = MakeButton ("ButtonMusic", pause, menu.MusicOnOff);
 		menuButton = MakeButton ("ButtonMenu", pause, menu.OnStartMenu);
 	}

@@ -32,6 +32,22 @@ public class ButtonsMenuPause : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// Opens the pause menu: the banner raised and time stopped, the state that the closing
+	/// methods undo.
+	/// </summary>
+	public void EnabledPauseMenu()
+	{
+		ButtonAudioSource.AudioButton();
+		Ads.BannerShowTun();
+
+		Joystick.SetActive(false);
+		Pause.SetActive(true);
+		PauseBackGround.SetActive(true);
+		PauseAnimat.SetBool("PauseNew",true);
+		Time.timeScale=0;
+	}
+
+	/// <summary>
 	/// This only starts the closing animation; the pause state is cleared later in PauseAnimEnd.
 	/// </summary>
 	public void DisabledPauseMenu()

@@ -514,13 +514,14 @@ public class GameTests : GameTest
 		Assert.True (music.enabled);
 		Assert.True (pause.Door.GetComponent<Animation> ().IsPlaying ("DoorCloseNoTouchKey"));
 
-		Ads.BannerShowTun ();
-		pause.PauseAnimat.SetBool ("PauseNew", true);
+		pause.EnabledPauseMenu ();
+		Assert.True (Appodeal.BannerUp);
+		Assert.True (pause.PauseAnimat.GetBool ("PauseNew"));
+		Assert.Equal (0, Time.timeScale);
+		Assert.False (pause.Joystick.activeSelf);
 		pause.DisabledPauseMenu ();
 		Assert.False (pause.PauseAnimat.GetBool ("PauseNew"));
 		Assert.False (Appodeal.BannerUp);
-		Time.timeScale = 0;
-		pause.Joystick.SetActive (false);
 		pause.PauseAnimEnd ();
 		Assert.True (pause.Joystick.activeSelf);
 		Assert.False (pause.Pause.activeSelf);

@@ -22,7 +22,6 @@ public abstract class GameTest : IDisposable
 		LevelSettings.level = 1;
 		LevelSettings.deadPlayer = false;
 		Ads.quantityInterstitial = 0;
-		Time.timeScale = 1;
 		Screen.width = 1080;
 		Screen.height = 1920;
 	}

@@ -108,9 +108,12 @@ namespace UnityEngine
 					if (routine != null)
 						b.StartCoroutine (routine);
 				}
-			Time.deltaTime = 0.02f;
-			Each ("FixedUpdate");
-			Physics2D.Step (Time.deltaTime);
+			// As in Unity, a timeScale of 0 stops the fixed steps and the physics.
+			Time.deltaTime = 0.02f * Time.timeScale;
+			if (Time.timeScale > 0) {
+				Each ("FixedUpdate");
+				Physics2D.Step (Time.deltaTime);
+			}
 			Each ("Update");
 			foreach (Routine r in coroutines.ToArray ())
 				if (r.frame < frameCount && !r.owner.destroyed && !r.routine.MoveNext ())
