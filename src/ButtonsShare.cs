@@ -69,6 +69,7 @@ public class ButtonsShare : MonoBehaviour {
 
             //convert to png
             byte[] bytes = screenTexture.EncodeToPNG();
+            Destroy(screenTexture);
 
             // The file name is built from the current time to the second, e.g.
             // 2024-01-05-134502.png; two shares within one second write to the same file.
@@ -100,8 +101,9 @@ public class ButtonsShare : MonoBehaviour {
                 currentActivity.Call("startActivity", intentObject);
             }
         }
-        catch
+        catch (System.Exception e)
         {
+            Debug.LogException(e);
             isProcessing = false;
             PauseVisible(true);
         }

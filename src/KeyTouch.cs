@@ -10,6 +10,8 @@ public class KeyTouch : MonoBehaviour
 	/// </summary>
 	void OnMouseDown()
 	{
+		if (Door.activeSelf == false)
+			Door.SetActive (true);
 		Door.GetComponent<Animation>().Play(LevelSettings.doorAnimPlay);
 		Instantiate (Flash, gameObject.transform.position, Quaternion.identity);
 		gameObject.SetActive (false);

@@ -72,8 +72,8 @@ public class MenuToExit : MonoBehaviour
 
 	void Update () 
 	{
-		// GetKey stays true while the key is held, so this fires every frame until release.
-		if ((Input.GetKey(KeyCode.Escape)) && CanvasStar.activeSelf == false && CanvasStartingMenu.activeSelf == true && CanvasMail.activeSelf == false)
+		// GetKeyDown is true only in the frame the key goes down, so a held key opens the panel once.
+		if ((Input.GetKeyDown(KeyCode.Escape)) && CanvasStar.activeSelf == false && CanvasStartingMenu.activeSelf == true && CanvasMail.activeSelf == false)
 			ExitOpenCanvas();
 	}
 }

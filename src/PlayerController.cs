@@ -268,8 +268,8 @@ public class PlayerController : MonoBehaviour
 		if (collider.gameObject.CompareTag ("Spine"))
 		{
 
-			// Each spike contact toggles the flag.
-			isDead = !isDead;
+			// Each spike contact sets the flag, so a second contact keeps the death.
+			isDead = true;
 		}
 	}
 

@@ -44,7 +44,7 @@ public class QueryUpdate : MonoBehaviour
 				Destroy (UpdateNoticeRight);
 			}
 
-			else if (float.Parse(version) > originalVersion) 
+			else if (float.Parse(version, System.Globalization.CultureInfo.InvariantCulture) > originalVersion) 
 			{
 				// Shown only when the remote version is greater. For example, 1.1 shows the
 				// notices and 1.0 does not.

@@ -236,6 +236,7 @@ public class GameTests : GameTest
 
 		KeyTouch touch;
 		door = KeyDoor (out touch);
+		door.gameObject.SetActive (false);
 		touch.SendMessage ("OnMouseDown");
 		Assert.True (door.IsPlaying (LevelSettings.doorAnimPlay));
 
@@ -340,6 +341,7 @@ public class GameTests : GameTest
 		GameObject spine = new GameObject ("Spine");
 		spine.tag = "Spine";
 		settings.Player.SendMessage ("OnTriggerEnter2D", spine.AddComponent<BoxCollider2D> ());
+		settings.Player.SendMessage ("OnTriggerEnter2D", spine.GetComponent<Collider2D> ());
 		Host.Frame ();
 		Assert.NotNull (GameObject.Find ("PlayerDeath"));
 		Assert.False (settings.Player.gameObject.activeSelf);

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
@@ -155,7 +156,10 @@ public class RemoteTests : GameTest, IClassFixture<SettingsServer>
 	[InlineData ("ADSNUMONELEVEL3ADSNUMONELEVEL\n")]
 	public void UpdateNotice_RemovedForAnEqualOrMissingVersion (string settings)
 	{
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
 		QueryUpdate query = Update (settings);
+		CultureInfo.CurrentCulture = culture;
 		Assert.False (query.UpdateBanner);
 		Assert.False (query.UpdateNoticeLevelMenu);
 		Assert.False (query.UpdateNoticeRight);

@@ -49,6 +49,7 @@ namespace UnityEngine
 			scenes.Clear ();
 			OpenedUrls.Clear ();
 			QuitCalled = false;
+			Input.heldLastFrame.Clear ();
 			pendingLevel = -1;
 			Time.timeScale = 1;
 		}
@@ -127,6 +128,8 @@ namespace UnityEngine
 			}
 			destroyQueue.Clear ();
 			Sweep ();
+			Input.heldLastFrame.Clear ();
+			Input.heldLastFrame.UnionWith (Input.heldKeys);
 		}
 
 		public static void Frames (int count)

@@ -37,8 +37,11 @@ namespace UnityEngine
 	{
 		string playing;
 
+		/// <summary>Does nothing on an inactive object, as in Unity.</summary>
 		public bool Play (string clip)
 		{
+			if (!gameObject.activeInHierarchy)
+				return false;
 			playing = clip;
 			return true;
 		}

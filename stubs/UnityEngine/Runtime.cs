@@ -140,10 +140,12 @@ namespace UnityEngine
 		public static Vector3 acceleration;
 		public static Vector3 mousePosition;
 		public static readonly HashSet<KeyCode> heldKeys = new HashSet<KeyCode> ();
+		internal static readonly HashSet<KeyCode> heldLastFrame = new HashSet<KeyCode> ();
 
-		public static bool GetKey (KeyCode key)
+		/// <summary>True only in the first frame that the key is held.</summary>
+		public static bool GetKeyDown (KeyCode key)
 		{
-			return heldKeys.Contains (key);
+			return heldKeys.Contains (key) && !heldLastFrame.Contains (key);
 		}
 	}
 
@@ -158,6 +160,11 @@ namespace UnityEngine
 		public static void Log (object message)
 		{
 			Console.WriteLine (message);
+		}
+
+		public static void LogException (Exception exception)
+		{
+			Console.Error.WriteLine (exception);
 		}
 
 		public static void DrawLine (Vector3 start, Vector3 end, Color color)
