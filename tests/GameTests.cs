@@ -7,7 +7,7 @@ using Xunit;
 public class GameTests : GameTest
 {
 	[Fact]
-	public void Job16_TutorialHighlightsThreeButtonsThenLoadsTheGame ()
+	public void TutorialHighlightsThreeButtonsThenLoadsTheGame ()
 	{
 		Scenes ("instruction", "game");
 		PlayerPrefs.SetString ("Language", "EN");
@@ -71,7 +71,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job17_LevelStartShowsTheChosenLevelAndFitsTheCamera ()
+	public void LevelStartShowsTheChosenLevelAndFitsTheCamera ()
 	{
 		Scenes ("game");
 		LevelSettings settings = Level (2);
@@ -113,7 +113,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job18_HeroRunsAndJumpsFromTheGround ()
+	public void HeroRunsAndJumpsFromTheGround ()
 	{
 		GameObject ground;
 		PlayerController player = Controller (out ground);
@@ -196,7 +196,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job19_KeyOpensTheDoor ()
+	public void KeyOpensTheDoor ()
 	{
 		GameObject hero = Hero ();
 		KeyOpenDoor key;
@@ -314,7 +314,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job20_DeathShowsTheDyingBodyAndRestartsTheLevel ()
+	public void DeathShowsTheDyingBodyAndRestartsTheLevel ()
 	{
 		Host.AddScene ("game", () => Level (1));
 		Application.LoadLevel ("game");
@@ -367,7 +367,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job21_TeleportMovesTheHeroToItsHeight ()
+	public void TeleportMovesTheHeroToItsHeight ()
 	{
 		GameObject hero = Hero ();
 		hero.transform.position = new Vector3 (3, 0, 0);
@@ -448,7 +448,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job22_LevelExitSavesProgressShowsTheAdAndReloads ()
+	public void LevelExitSavesProgressShowsTheAdAndReloads ()
 	{
 		ExitToNextLevel exit = Exit (1, 1, 1);
 		Assert.Equal (2, PlayerPrefs.GetInt ("level"));
@@ -497,7 +497,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job23_PauseMenuButtons ()
+	public void PauseMenuButtons ()
 	{
 		Scenes ("game", "menu");
 		PlayerPrefs.SetString ("Music", "On");
@@ -538,7 +538,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job24_ShareWritesAScreenshotAndSendsTheIntent ()
+	public void ShareWritesAScreenshotAndSendsTheIntent ()
 	{
 		Screen.width = 8;
 		Screen.height = 4;
@@ -578,7 +578,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job25_HelpShowsTheAnswerOnlyAfterAFinishedVideo ()
+	public void HelpShowsTheAnswerOnlyAfterAFinishedVideo ()
 	{
 		LevelSettings.level = 2;
 		GameObject ads = new GameObject ("Ads");
@@ -595,7 +595,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job26_AdsInitializeAndShowThroughTheSdk ()
+	public void AdsInitializeAndShowThroughTheSdk ()
 	{
 		PlayerPrefs.SetInt ("AdsNumber", 4);
 		Add<Ads> ();
@@ -611,7 +611,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void Job27_GameMusicIsKeptAcrossLoadsOnce ()
+	public void GameMusicIsKeptAcrossLoadsOnce ()
 	{
 		PlayerPrefs.SetString ("Music", "On");
 		Host.AddScene ("game", () => {

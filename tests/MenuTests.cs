@@ -14,7 +14,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job01_FirstRunDefaultsAndUnlocks ()
+	public void FirstRunDefaultsAndUnlocks ()
 	{
 		GameObject key = MenuKey ();
 		Host.Frame ();
@@ -45,7 +45,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job02_StartPlayingLoadsTheSavedLevel ()
+	public void StartPlayingLoadsTheSavedLevel ()
 	{
 		Scenes ("menu", "instruction", "game");
 		PlayerPrefs.SetInt ("level", 5);
@@ -80,7 +80,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job03_LevelListOpensLevelsUpToTheSavedOne ()
+	public void LevelListOpensLevelsUpToTheSavedOne ()
 	{
 		Scenes ("menu", "instruction", "game");
 		PlayerPrefs.SetInt ("level", 2);
@@ -136,7 +136,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job04_LevelListPagesSlideAndShowTheArrows ()
+	public void LevelListPagesSlideAndShowTheArrows ()
 	{
 		ValueForLevelMenu pages = Pages ();
 		RectTransform panel = new GameObject ("LevelPanel").GetComponent<RectTransform> ();
@@ -238,7 +238,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job05_MenuMusicFollowsTheMusicButton ()
+	public void MenuMusicFollowsTheMusicButton ()
 	{
 		PlayerPrefs.SetString ("Music", "On");
 		AudioSource music, click;
@@ -261,7 +261,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job06_LanguageButtonMovesToTheNextLanguage ()
+	public void LanguageButtonMovesToTheNextLanguage ()
 	{
 		AudioSource music, click;
 		JoystickOptions options = Options (out music, out click);
@@ -302,7 +302,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job07_ExitDialogOpensOnEscapeAndQuits ()
+	public void ExitDialogOpensOnEscapeAndQuits ()
 	{
 		MenuToExit menu = Panels ();
 		Input.heldKeys.Add (KeyCode.Escape);
@@ -366,7 +366,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job08_RatingFourStarsOrMoreOpensTheStorePage ()
+	public void RatingFourStarsOrMoreOpensTheStorePage ()
 	{
 		Button[] gold;
 		Rate rate = Rating (out gold);
@@ -402,7 +402,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job09_FeedbackMailGoesToTheMailPlugin ()
+	public void FeedbackMailGoesToTheMailPlugin ()
 	{
 		PlayerPrefs.SetString ("Language", "RU");
 		Demo demo = Add<Demo> ();
@@ -417,7 +417,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_LinksOpenTheirPages ()
+	public void LinksOpenTheirPages ()
 	{
 		Social social = Add<Social> ();
 		social.VK ();
@@ -431,7 +431,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_MenuKeyOpensTheDoorOnlyAtLevel39 ()
+	public void MenuKeyOpensTheDoorOnlyAtLevel39 ()
 	{
 		KeyMenu key = Add<KeyMenu> ("Key");
 		key.Flash = new GameObject ("Flash");
@@ -451,7 +451,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job15_MenuDecoration ()
+	public void MenuDecoration ()
 	{
 		GameObject end = new GameObject ("EndBar");
 		end.transform.position = new Vector3 (100, 0, 0);

@@ -53,7 +53,7 @@ public class RemoteTests : GameTest, IClassFixture<SettingsServer>
 	}
 
 	[Fact]
-	public void Job11_RemoteAdFrequencyIsSavedAndRead ()
+	public void RemoteAdFrequencyIsSavedAndRead ()
 	{
 		Settings ("ADSNUMONELEVEL5ADSNUMONELEVEL\n");
 		Add<QueryAdsNumber> ();
@@ -93,7 +93,7 @@ public class RemoteTests : GameTest, IClassFixture<SettingsServer>
 	}
 
 	[Fact]
-	public void Job12_OwnBannerIsRaisedWithItsImageAndOpensItsLink ()
+	public void OwnBannerIsRaisedWithItsImageAndOpensItsLink ()
 	{
 		Settings ("ONELEVELURLhttps://game.example/newONELEVELURL\nONELEVELIMGhttp://config.example/banner.pngONELEVELIMG\nRTUSTUDIOSTARTONELEVELВклRTUSTUDIOSTARTONELEVEL\n");
 		QueryBanner query = Banner ();
@@ -143,7 +143,7 @@ public class RemoteTests : GameTest, IClassFixture<SettingsServer>
 	}
 
 	[Fact]
-	public void Job13_UpdateNoticeShownForANewerVersion ()
+	public void UpdateNoticeShownForANewerVersion ()
 	{
 		QueryUpdate query = Update ("VERSIONONELEVEL1.1VERSIONONELEVEL\n");
 		Assert.True (query.UpdateBanner.activeSelf);
